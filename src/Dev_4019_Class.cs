@@ -40,9 +40,6 @@ namespace MODBUS_config
 		    lock(Serie8) { Serie8.PointData.Clear();}
 		    }
 
-		// Запрос на остановку быстрого опроса параметров (выставляется в true, если надо остановить быстрое считывание)
-		public bool StopEx=false;
-		
 		// список сообщений об ошибках во время обмена
 		public ArrayList LastErrMsg=new ArrayList();
 

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using C1.Win.C1Chart;
 using System.IO.Ports;
-using MODBUS_EL4000;
 using Infragistics.Win.UltraWinStatusBar;
 using C1.Win.C1FlexGrid;
 using Infragistics.Win;

@@ -265,7 +265,9 @@ namespace MODBUS_config
                     LastDevTab.Visible = false;
                     LastDevTab = null;
                 }
-                ReFreshUnidev(CurDev);
+                if (CurDev is Dev_4019_Class) ReFresh4019(CurDev);
+                else if (CurDev is Dev_4060_Class) ReFresh4060(CurDev);
+                else ReFreshUnidev(CurDev);
             }
         }
 
@@ -826,6 +828,40 @@ namespace MODBUS_config
             catch (Exception exc)
             {
                 AddLogMsg("Exchange refresh timer error:  " + exc.Message);
+            }
+        }
+
+        private void timer1_Tick(object sender, System.EventArgs e)
+        {
+            try
+            {
+                Dev_4019_Class CurDev = null;
+
+                if (LastDevTab == null)
+                {
+                    AddLogMsg(Constants.ErrorCaption);
+                    return;
+                }
+
+                if (LastDevTab.Tag is Dev_4019_Class)
+                {
+                    CurDev = LastDevTab.Tag as Dev_4019_Class;
+                    //Прорисовка опрашиваемых строк таблицы каналов
+                    if (CurDev.ExchangeThread != null)
+                        ReFresh4019ValueRows(CurDev, false);
+
+                    //Вывод сообщений об ошибках обмена
+                    lock (CurDev.LastErrMsg.SyncRoot)
+                    {
+                        foreach (string LogList in CurDev.LastErrMsg)
+                            AddLogMsg(LogList);
+                        CurDev.LastErrMsg.Clear();
+                    }
+                }
+            }
+            catch (Exception exc)
+            {
+                AddLogMsg("Exchange 4019 refresh timer error:  " + exc.Message);
             }
         }
         #endregion Таймер отображения обмена с прибором

@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
-using MODBUS_config_C_;
 using C1.C1Excel;
 using Microsoft.Win32;
 using Infragistics.Win.UltraWinExplorerBar;
-using globalMethods;
 
 namespace MODBUS_config
 {
@@ -1095,6 +1093,96 @@ namespace MODBUS_config
             // the rounded value.
             OffsetRComp14019.Value = Math.Round(dev.OffsetRComp1, 3);
             OffsetRComp24019.Value = Math.Round(dev.OffsetRComp2, 3);
+        }
+
+        /// <summary>
+        /// Переносит в таблицу каналов TreePnl значения, уже прочитанные Read4019ChannalsTab, в
+        /// раскладке строк ReFresh4019 и TreePnl_AfterEdit. Обмена с модулем не делает.
+        /// </summary>
+        private void ReFresh4019ChannalGridTab()
+        {
+            if (LastDevTab == null)
+            {
+                AddLogMsg(Constants.ErrReadDef);
+                return;
+            }
+            Dev_4019_Class dev = LastDevTab.Tag as Dev_4019_Class;
+
+            //Флажки опроса в первом столбце
+            bool[] chk = { dev.ValueNormChecked, dev.ValueChecked, false, dev.ValueAttrChecked,
+                dev.ValueErrorChecked, dev.ValueTimeChecked, dev.TempCompChecked };
+            for (int row = 2; row < 9; row++)
+            {
+                if (row != 4)
+                    TreePnl.SetCellCheck(row, 1, chk[row - 2] ? C1.Win.C1FlexGrid.CheckEnum.Checked : C1.Win.C1FlexGrid.CheckEnum.Unchecked);
+            }
+            //Измеряемые величины
+            ReFresh4019ValueRows(dev, true);
+
+            //Параметры каналов, по столбцу на канал
+            ushort[] sens = { dev.SensType1, dev.SensType2, dev.SensType3, dev.SensType4, dev.SensType5, dev.SensType6, dev.SensType7, dev.SensType8 };
+            ushort[] ext = { dev.UseExtTcomp1, dev.UseExtTcomp2, dev.UseExtTcomp3, dev.UseExtTcomp4, dev.UseExtTcomp5, dev.UseExtTcomp6, dev.UseExtTcomp7, dev.UseExtTcomp8 };
+            float[] tcomp = { dev.TCompOffset1, dev.TCompOffset2, dev.TCompOffset3, dev.TCompOffset4, dev.TCompOffset5, dev.TCompOffset6, dev.TCompOffset7, dev.TCompOffset8 };
+            float[] offs = { dev.Offset1, dev.Offset2, dev.Offset3, dev.Offset4, dev.Offset5, dev.Offset6, dev.Offset7, dev.Offset8 };
+            float[] off14 = { dev.OffsetRange140, dev.OffsetRange141, dev.OffsetRange142, dev.OffsetRange143, dev.OffsetRange144, dev.OffsetRange145, dev.OffsetRange146, dev.OffsetRange147 };
+            float[] sl14 = { dev.SlopeRange140, dev.SlopeRange141, dev.SlopeRange142, dev.SlopeRange143, dev.SlopeRange144, dev.SlopeRange145, dev.SlopeRange146, dev.SlopeRange147 };
+            float[] off15 = { dev.OffsetRange150, dev.OffsetRange151, dev.OffsetRange152, dev.OffsetRange153, dev.OffsetRange154, dev.OffsetRange155, dev.OffsetRange156, dev.OffsetRange157 };
+            float[] sl15 = { dev.SlopeRange150, dev.SlopeRange151, dev.SlopeRange152, dev.SlopeRange153, dev.SlopeRange154, dev.SlopeRange155, dev.SlopeRange156, dev.SlopeRange157 };
+            for (int i = 0; i < 8; i++)
+            {
+                // Разрешение работы канала - бит i регистра ENCN
+                TreePnl.SetCellCheck(1, i + 2, ((dev.ENCN >> i) & 1) == 1 ? C1.Win.C1FlexGrid.CheckEnum.Checked : C1.Win.C1FlexGrid.CheckEnum.Unchecked);
+                TreePnl[9, i + 2] = dev.IdToSensTypeName(sens[i]);
+                TreePnl[10, i + 2] = dev.IdToUseExtName(ext[i]);
+                TreePnl[11, i + 2] = tcomp[i];
+                TreePnl[12, i + 2] = offs[i];
+                TreePnl[50, i + 2] = off14[i];
+                TreePnl[51, i + 2] = sl14[i];
+                TreePnl[52, i + 2] = off15[i];
+                TreePnl[53, i + 2] = sl15[i];
+            }
+
+            //Общие параметры модуля - во втором столбце
+            TreePnl[13, 2] = dev.IdToFADCName(dev.FADC);
+            TreePnl[14, 2] = dev.dTSelfCalibADC;
+            TreePnl[16, 2] = dev.IdToFADCName(dev.FADCcomp);
+            TreePnl[17, 2] = dev.dTCompMeter;
+            TreePnl[19, 2] = dev.DeviceError;
+
+            //Калибровочные коэффициенты: R опоры, затем смещение и наклон диапазонов 0-13
+            float[] clb = { dev.RRefComp,
+                dev.OffsetRange0, dev.SlopeRange0, dev.OffsetRange1, dev.SlopeRange1, dev.OffsetRange2, dev.SlopeRange2,
+                dev.OffsetRange3, dev.SlopeRange3, dev.OffsetRange4, dev.SlopeRange4, dev.OffsetRange5, dev.SlopeRange5,
+                dev.OffsetRange6, dev.SlopeRange6, dev.OffsetRange7, dev.SlopeRange7, dev.OffsetRange8, dev.SlopeRange8,
+                dev.OffsetRange9, dev.SlopeRange9, dev.OffsetRange10, dev.SlopeRange10, dev.OffsetRange11, dev.SlopeRange11,
+                dev.OffsetRange12, dev.SlopeRange12, dev.OffsetRange13, dev.SlopeRange13 };
+            for (int i = 0; i < clb.Length; i++)
+                TreePnl[21 + i, 2] = clb[i];
+        }
+
+        /// <summary>
+        /// Строки измеряемых величин (2-8) таблицы каналов. При all == false - только те, что
+        /// сейчас опрашиваются (для таймера быстрого опроса).
+        /// </summary>
+        private void ReFresh4019ValueRows(Dev_4019_Class dev, bool all)
+        {
+            ushort[] norm = { dev.ValueNorm1, dev.ValueNorm2, dev.ValueNorm3, dev.ValueNorm4, dev.ValueNorm5, dev.ValueNorm6, dev.ValueNorm7, dev.ValueNorm8 };
+            float[] val = { dev.Value1, dev.Value2, dev.Value3, dev.Value4, dev.Value5, dev.Value6, dev.Value7, dev.Value8 };
+            float[] latch = { dev.LatchValue1, dev.LatchValue2, dev.LatchValue3, dev.LatchValue4, dev.LatchValue5, dev.LatchValue6, dev.LatchValue7, dev.LatchValue8 };
+            float[] attr = { dev.ValueAttr1, dev.ValueAttr2, dev.ValueAttr3, dev.ValueAttr4, dev.ValueAttr5, dev.ValueAttr6, dev.ValueAttr7, dev.ValueAttr8 };
+            ushort[] err = { dev.ValueError1, dev.ValueError2, dev.ValueError3, dev.ValueError4, dev.ValueError5, dev.ValueError6, dev.ValueError7, dev.ValueError8 };
+            ushort[] time = { dev.ValueTime1, dev.ValueTime2, dev.ValueTime3, dev.ValueTime4, dev.ValueTime5, dev.ValueTime6, dev.ValueTime7, dev.ValueTime8 };
+            for (int i = 0; i < 8; i++)
+            {
+                if (all || dev.ValueNormChecked) TreePnl[2, i + 2] = norm[i].ToString("X4");
+                if (all || dev.ValueChecked) TreePnl[3, i + 2] = val[i];
+                if (all) TreePnl[4, i + 2] = latch[i];
+                if (all || dev.ValueAttrChecked) TreePnl[5, i + 2] = attr[i];
+                if (all || dev.ValueErrorChecked) TreePnl[6, i + 2] = err[i];
+                if (all || dev.ValueTimeChecked) TreePnl[7, i + 2] = time[i];
+                // Два компенсатора на восемь столбцов: первый в столбцах каналов 1-4, второй в 5-8
+                if (all || dev.TempCompChecked) TreePnl[8, i + 2] = (i < 4) ? dev.TempComp1 : dev.TempComp2;
+            }
         }
 
         #endregion

@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinEditors;
 using C1.Win.C1Chart;
 using System.Threading;
-using DevInvoke;
 using C1.C1Excel;
 
  
