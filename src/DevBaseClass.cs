@@ -27,7 +27,7 @@ namespace MODBUS_config
 		/// <summary>
 		/// Скорости по коду скорости модуля (как в списке скоростей)
 		/// </summary>
-		public static uint[] BaudRates=new uint[] { 1200, 2400, 4800, 9600, 19200, 38400, 57600, 115200 };
+		private static uint[] BaudRates=new uint[] { 1200, 2400, 4800, 9600, 19200, 38400, 57600, 115200 };
 		#endregion
 		#region Переменные
 		public string Name="";

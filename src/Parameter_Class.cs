@@ -395,7 +395,9 @@ namespace MODBUS_config
 				case ParType.bit16:				
 					// The returned error is ignored. If the read fails, UshortVal keeps its last
 					// value and the other bits are written back from that.
+					bool BitVal = this.BoolVal;
 					this.ReadParam();
+					this.BoolVal = BitVal;
 					ushort mask = 0;
 					switch (this.Type)
 					{

@@ -261,7 +261,7 @@ namespace MODBUS_config
 		/// <summary>
 		/// CRC-16 MODBUS первых len байт (в кадре младший байт первым)
 		/// </summary>
-		public static ushort CRC16( byte[] data, int len )
+		private static ushort CRC16( byte[] data, int len )
 		{
 			ushort crc=0xFFFF;
 			for ( int i=0 ; i<len ; i++ )
