@@ -10,7 +10,10 @@ namespace MODBUS_config
 				return "ParentDevice = null - Unexpected";
 			string err = ParentDevice.ReadFloat(StartReg , ref FloatVal , ShortName);
 			if(err == "")
+			{
 				SetShownValues();
+				AddGraphPoint();
+			}
 			return err;
 		}
 
@@ -20,7 +23,10 @@ namespace MODBUS_config
 				return "ParentDevice = null - Unexpected";
 			string err = ParentDevice.ReadUshort(StartReg , ref UshortVal , ShortName);
 			if(err == "")
+			{
 				SetShownValues();
+				AddGraphPoint();
+			}
 			return err;
 		}
 
@@ -38,6 +44,7 @@ namespace MODBUS_config
 			else
 				UshortVal = Registers[0];
 			SetShownValues();
+			AddGraphPoint();
 			ushort[] rest = new ushort[Registers.Length - cnt];
 			Array.Copy(Registers , cnt , rest , 0 , rest.Length);
 			return rest;
@@ -102,6 +109,25 @@ namespace MODBUS_config
 				BoolVal = ((UshortVal >> (this.Type - ParType.bit1)) & 1) != 0;
 			if(HEXedited)
 				StringVal = (this.Type == ParType.Float) ? BitConverter.ToUInt32(BitConverter.GetBytes(FloatVal) , 0).ToString("X8") : UshortVal.ToString("X4");
+		}
+
+		/// <summary>
+		/// Добавляет прочитанное значение в серию графика, как Value1Read у EL-4019
+		/// </summary>
+		private void AddGraphPoint()
+		{
+			if(!GraphExchangeable || GraphPointCount <= 1)
+				return;
+			lock(Serie)
+			{
+				Serie.X.Add(DateTime.Now);
+				Serie.Y.Add(this.Type == ParType.Float ? FloatVal : (float)UshortVal);
+				while(Serie.X.Length > GraphPointCount)
+				{
+					Serie.X.RemoveAt(0);
+					Serie.Y.RemoveAt(0);
+				}
+			}
 		}
 	}
 }

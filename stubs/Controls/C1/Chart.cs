@@ -274,8 +274,8 @@ namespace C1.Win.C1Chart
 			{
 				using(Graphics g = Graphics.FromImage(bmp))
 					Draw(g, new Rectangle(0, 0, bmp.Width, bmp.Height));
-				// GDI+ under Mono has no EMF encoder: such a file is written as PNG.
-				bmp.Save(fileName, format.Guid == ImageFormat.Emf.Guid ? ImageFormat.Png : format);
+				// GDI+ has no EMF encoder: Save writes PNG data under that name (seen under Mono).
+				bmp.Save(fileName, format);
 			}
 		}
 
@@ -398,7 +398,7 @@ namespace C1.Win.C1Chart
 				}
 			}
 
-			float labelY = bounds.Top + 2;
+			float labelY = plot.Top + 2;
 			foreach(ChartLabel label in ChartLabels.Items)
 			{
 				if(string.IsNullOrEmpty(label.Text)) continue;

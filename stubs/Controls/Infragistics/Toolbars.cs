@@ -277,7 +277,6 @@ namespace Infragistics.Win.UltraWinToolbars
 					item.Click += delegate { OnToolClick(tool); };
 				}
 				item.Image = image;
-				if (onToolbar && image != null) item.DisplayStyle = ToolStripItemDisplayStyle.Image;
 				item.ToolTipText = tool.SharedProps.ToolTipText;
 				StateButtonTool state = tool as StateButtonTool;
 				if (state != null) checkItems.Add(new KeyValuePair<StateButtonTool, ToolStripItem>(state, item));
