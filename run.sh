@@ -6,7 +6,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 root=$PWD
 # The program was made for Russian Windows: its dates and numbers are read in that culture.
-export LANG=ru_RU.UTF-8
+export LANG=ru_RU.UTF-8 DOTNET_CLI_UI_LANGUAGE=en
 gcc -shared -fPIC -O2 -o stubs/ptyshim/ptyshim.so stubs/ptyshim/ptyshim.c -ldl
 case "${1:-}" in
 test)

@@ -129,6 +129,14 @@ namespace MODBUS_config
             }
             
             //Подготавливаем список иконок для цветовой палитры
+            //Картинок палитры в ресурсе нет - рисуем образцы цветов графиков (Constants.ColorList)
+            foreach (Color PenColor in Constants.ColorList)
+            {
+                Bitmap Sample = new Bitmap(PensColorList.ImageSize.Width, PensColorList.ImageSize.Height);
+                using (Graphics g = Graphics.FromImage(Sample))
+                    g.Clear(PenColor);
+                PensColorList.Images.Add(Sample);
+            }
             Hashtable Styles = new Hashtable();
             Hashtable StylesDown = new Hashtable();
             // Each palette index maps to an image and to a string of that many spaces, so each
@@ -217,6 +225,12 @@ namespace MODBUS_config
         /// <param name="Msg">Строка для занесения в лог.</param>
         private void AddLogMsg(string Msg)
         {
+            //Из рабочего потока - через поток окна (под Mono прокрутка списка из другого потока может зависнуть)
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<string>(AddLogMsg), new object[] { Msg });
+                return;
+            }
             lock (this)
             {
                 // Selecting the new line keeps the newest entry in view; the oldest lines are

@@ -303,7 +303,7 @@ namespace MODBUS_config
 			VerSoftEdit.Text = uDev.VER_SOFT.ToString();
 			VerHardEdit.Text = uDev.VER_HARD.ToString();
 
-			Date.Text = DateEdit.Text = uDev.DATE.ToString("dd.MM.yy");
+			Date.Value = DateEdit.Value = uDev.DATE;
 
 			SerialEdit.Text = uDev.SN.ToString();
 			SNEdit.Value = uDev.SN;
@@ -634,7 +634,7 @@ namespace MODBUS_config
 							grid[m, n] = p.FloatVal;
 							break;
 						case Parameter_Class.ParType.Ushort:
-							grid.SetCellStyle(m, n, TreePnl.Styles["CenterCenterUshort"]);
+							grid.SetCellStyle(m, n, TreePnl.Styles["CenterCenterUShort"]);
 							grid[m, n] = p.UshortVal;
 							break;
 						case Parameter_Class.ParType.List:

@@ -1062,9 +1062,9 @@ namespace MODBUS_config
             Var4019Edit.Text = dev.VER.ToString();
             VerSoft4019Edit.Text = dev.VER_SOFT.ToString();
             VerHard4019Edit.Text = dev.VER_HARD.ToString();
-            // The date is shown as two-digit day, month and year, for example 05.03.21, in both
-            // date controls.
-            Date4019.Text = Date4019Edit.Text = dev.DATE.ToString("dd.MM.yy");
+            // The date goes to both date controls as a value (Mono's DateTimePicker.Text accepts
+            // only the control's own display format, not "dd.MM.yy").
+            Date4019.Value = Date4019Edit.Value = dev.DATE;
             Serial4019Edit.Text = dev.SN.ToString();
             SN4019Edit.Value = dev.SN;
             TEXT4019Edit.Text = dev.TEXT;

@@ -19,6 +19,11 @@ namespace MODBUS_config
 		/// Once set, the single button acknowledges an error instead of cancelling.
 		/// </summary>
 		private bool			error=false;
+		/// <summary>
+		/// Created on the program's thread and never shown: Hide from a worker thread is passed
+		/// through it to that thread (under Mono a direct call may leave the dialog open or hang).
+		/// </summary>
+		private Control			UiThread=new Control();
 
 		//------------------------------------------
 		// Function: 	ProgressForm
@@ -32,6 +37,7 @@ namespace MODBUS_config
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			UiThread.CreateControl();
 		}
 
 		//------------------------------------------
@@ -168,6 +174,20 @@ namespace MODBUS_config
 			this.progressBar.SendToBack();
 			this.InfoLabel.Text=Msg;
 			this.button1.Text="Ok";
+		}
+
+		//------------------------------------------
+		// Function: 	Hide
+		// Purpose:		Hide window, from any thread
+		// Parameters:	none
+		// Returns:     none
+		//------------------------------------------
+		public new void Hide()
+		{
+			if(UiThread.InvokeRequired)
+				UiThread.BeginInvoke(new MethodInvoker(base.Hide));
+			else
+				base.Hide();
 		}
 
 		//------------------------------------------

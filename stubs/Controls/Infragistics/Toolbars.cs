@@ -239,6 +239,8 @@ namespace Infragistics.Win.UltraWinToolbars
 				container.Controls.Add(area);
 				initializing--;
 			}
+			area.Resize -= AreaResize;
+			area.Resize += AreaResize;
 			foreach (UltraToolbar toolbar in Toolbars.List)
 			{
 				toolbar.Strip = toolbar.IsMainMenuBar ? new MenuStrip() : new ToolStrip();
@@ -302,7 +304,10 @@ namespace Infragistics.Win.UltraWinToolbars
 			}
 		}
 
-		// Places the visible strips by DockedRow and DockedColumn and fits the dock area to them.
+		void AreaResize(object sender, EventArgs e) { LayoutStrips(); }
+
+		// Places the visible strips by DockedRow and DockedColumn and fits the dock area to them; a toolbar
+		// gets no more than the width left in its row, the tools that do not fit go to its overflow button.
 		internal void LayoutStrips()
 		{
 			if (area == null) return;
@@ -314,8 +319,8 @@ namespace Infragistics.Win.UltraWinToolbars
 				bar.Strip.Visible = bar.Visible;
 				if (!bar.Visible) continue;
 				if (bar.DockedRow != row) { y += rowHeight; x = 0; rowHeight = 0; row = bar.DockedRow; }
-				Size size = bar.Size;
-				bar.Strip.Bounds = new Rectangle(x, y, bar.IsMainMenuBar ? Math.Max(area.Width, size.Width) : size.Width, size.Height);
+				Size size = bar.IsMainMenuBar ? bar.Size : bar.Strip.GetPreferredSize(Size.Empty);
+				bar.Strip.Bounds = new Rectangle(x, y, bar.IsMainMenuBar ? Math.Max(area.Width, size.Width) : Math.Max(1, Math.Min(size.Width, area.Width - x)), size.Height);
 				if (bar.IsMainMenuBar) bar.Strip.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 				x += bar.Strip.Width;
 				rowHeight = Math.Max(rowHeight, size.Height);
