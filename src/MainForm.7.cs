@@ -104,8 +104,7 @@ namespace MODBUS_config
                     EN = flag ? (UInt16)(Dev4019.ENCN | EN) : (UInt16)(Dev4019.ENCN & ~EN);
                     // The whole 16-bit mask is written in one call. Bits 8–15 are carried over
                     // unchanged from ENCN because EN never touches them.
-                    Dev4019.ENCNWrite(EN);
-                    return;
+                    ErrStr = Dev4019.ENCNWrite(EN);
                 }
                 // The remaining rows map to device writes. Rows 9–12 and 50–53 hold one value per
                 // channel in columns 2–9. Rows 13–49 hold a single value in column 2, so other

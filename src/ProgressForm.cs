@@ -20,8 +20,9 @@ namespace MODBUS_config
 		/// </summary>
 		private bool			error=false;
 		/// <summary>
-		/// Created on the program's thread and never shown: Hide from a worker thread is passed
-		/// through it to that thread (under Mono a direct call may leave the dialog open or hang).
+		/// Created on the program's thread and never shown: Hide, SetProgressValue and SetErrorMsg
+		/// called from a worker thread are passed through it to that thread (under Mono a direct
+		/// call may leave the dialog open, hang, or race the window's own painting).
 		/// </summary>
 		private Control			UiThread=new Control();
 
@@ -148,6 +149,11 @@ namespace MODBUS_config
 		//------------------------------------------
 		public void SetProgressValue(int Value)
 		{
+			if(UiThread.InvokeRequired)
+			{
+				UiThread.BeginInvoke(new Action<int>(SetProgressValue), new object[] {Value});
+				return;
+			}
 			lock (this)
 			{
 				// ProgressBar.Value throws outside Minimum..Maximum, so values are clamped. With
@@ -168,6 +174,11 @@ namespace MODBUS_config
 		//------------------------------------------
 		public void SetErrorMsg(string Msg)
 		{
+			if(UiThread.InvokeRequired)
+			{
+				UiThread.BeginInvoke(new Action<string>(SetErrorMsg), new object[] {Msg});
+				return;
+			}
 			error=true;
 			// The label overlaps the bar, so the bar goes behind to let the whole message show.
 			// ShowProgress brings it back to the front.
