@@ -116,7 +116,7 @@ namespace MODBUS_config
 		/// </summary>
 		private void AddGraphPoint()
 		{
-			if(!GraphExchangeable || GraphPointCount <= 1)
+			if(!GraphExchangeable || !ExEnabled || GraphPointCount <= 1)
 				return;
 			lock(Serie)
 			{

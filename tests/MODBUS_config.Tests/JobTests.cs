@@ -343,6 +343,8 @@ namespace MODBUS_config.Tests
 				Assert.Equal( 5, d.Par( "STAT" ).UshortVal );
 				// RANGE is in the grid without '$' or '&'
 				Assert.Equal( 0, d.Par( "RANGE" ).UshortVal );
+				// only the charted ('&') parameters feed their series
+				Assert.True( d.Par( "AIN1" ).Serie.X.Length>0&&d.Par( "STAT" ).Serie.X.Length==0 );
 				Assert.Empty( d.LastErrMsg );
 				Assert.False( port.Opened );
 			}
