@@ -17,7 +17,7 @@ start)
 	dotnet build -v q stubs/DeviceStandIn/DeviceStandIn.csproj
 	out=$root/src/bin/Debug/net48
 	mono stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe "$out/COM1" \
-		addr=1,model=0x4000109,sn=1001,clb=1792-1913 \
+		addr=1,model=0x4000109,sn=1001,clb=1792-1913,reg=1601:10 \
 		addr=2,model=0x4000600,sn=1002 \
 		addr=3,model=0x4002400,type=24,sn=1003,cmd=40,clb=100-103,float=102:1 &
 	dev=$!

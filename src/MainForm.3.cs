@@ -228,7 +228,9 @@ namespace MODBUS_config
             //Из рабочего потока - через поток окна (под Mono прокрутка списка из другого потока может зависнуть)
             if (InvokeRequired)
             {
-                BeginInvoke(new Action<string>(AddLogMsg), new object[] { Msg });
+                //Окно уже закрыто (опрос ещё заканчивается) - строка пропадает
+                try { BeginInvoke(new Action<string>(AddLogMsg), new object[] { Msg }); }
+                catch (InvalidOperationException) { }
                 return;
             }
             lock (this)

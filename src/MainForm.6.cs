@@ -1148,6 +1148,7 @@ namespace MODBUS_config
             TreePnl[16, 2] = dev.IdToFADCName(dev.FADCcomp);
             TreePnl[17, 2] = dev.dTCompMeter;
             TreePnl[19, 2] = dev.DeviceError;
+            NambAverage.Value = dev.NambAverage;
 
             //Калибровочные коэффициенты: R опоры, затем смещение и наклон диапазонов 0-13
             float[] clb = { dev.RRefComp,

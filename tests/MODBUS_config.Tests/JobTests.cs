@@ -197,6 +197,23 @@ namespace MODBUS_config.Tests
 				Assert.Equal( "да", d.IdToUseExtName( d.UseExtTcomp4 ) );
 				Assert.Equal( "50Гц", d.IdToFADCName( d.FADC ) );
 				Assert.Equal( 16, d.NambAverage );
+				// selecting the module shows the count on its channels tab; a count set there goes to the module
+				MainForm.MForm=new MainForm( );
+				try
+				{
+					const System.Reflection.BindingFlags own=System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance;
+					typeof( Form ).GetMethod( "OnLoad", own ).Invoke( MainForm.MForm, new object[] { EventArgs.Empty } );
+					typeof( MainForm ).GetMethod( "ReFresh4019", own ).Invoke( MainForm.MForm, new object[] { d } );
+					NumericUpDown box=( NumericUpDown )typeof( MainForm ).GetField( "NambAverage", own ).GetValue( MainForm.MForm );
+					Assert.Equal( 16, box.Value );
+					box.Value=20;
+					Assert.Equal( 20, line.Modules[1].Regs[1601] );
+				}
+				finally
+				{
+					MainForm.MForm.Dispose( );
+					MainForm.MForm=null;
+				}
 			}
 		}
 

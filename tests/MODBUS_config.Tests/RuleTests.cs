@@ -148,6 +148,24 @@ namespace MODBUS_config.Tests
 		}
 
 		[Fact]
+		public void ALineLoggedByAPollAfterTheWindowClosedIsDropped( )
+		{
+			MainForm.MForm=new MainForm( );
+			MainForm.MForm.Show( );
+			MainForm.MForm.Close( );
+			Exception thrown=null;
+			System.Threading.Thread poll=new System.Threading.Thread( ( ) =>
+			{
+				try { typeof( MainForm ).GetMethod( "AddLogMsg", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance ).Invoke( MainForm.MForm, new object[] { "ENCN - Нет ответа от прибора." } ); }
+				catch ( Exception e ) { thrown=e.InnerException; }
+			} );
+			poll.Start( );
+			poll.Join( );
+			MainForm.MForm=null;
+			Assert.Null( thrown );
+		}
+
+		[Fact]
 		public void ProjectFileOfAnotherTypeIsRefused( )
 		{
 			Dev_Universal_Class d=Bench.Universal( new SerialPortClass( "COM7" ) );
