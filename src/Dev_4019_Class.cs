@@ -213,9 +213,11 @@ namespace MODBUS_config
 					    // The log is then replaced by a single stop message and polling ends.
 					    if(TLastErrMsg.Count>7)
 						{ // слишком много ошибок - короткий ответ модуля
-						LastErrMsg.Clear();
-						// Written without the SyncRoot lock that the end of a pass takes.
-						LastErrMsg.Add(Constants.ExchangeErrStopText);
+						lock(LastErrMsg.SyncRoot)
+						    {
+						    LastErrMsg.Clear();
+						    LastErrMsg.Add(Constants.ExchangeErrStopText);
+						    }
 						break;
 						}
 					    // Опрос значений температуры
@@ -356,9 +358,8 @@ namespace MODBUS_config
 			#region Обработка ошибок
 			catch (Exception ex)
 				{
-				// Added without the SyncRoot lock. The message goes on top of whatever this pass
-				// had already logged.
-				LastErrMsg.Add("Exchange 4019 thread error:  "+ex.Message);
+				// The message goes on top of whatever this pass had already logged.
+				lock(LastErrMsg.SyncRoot) LastErrMsg.Add("Exchange 4019 thread error:  "+ex.Message);
 				}
 			#endregion
 			#region закрытие порта, установка семафора
@@ -488,7 +489,7 @@ namespace MODBUS_config
 			string SData=Val;
 			// Truncation to count*2 characters. Example: count 8 keeps at most 16 characters.
 			if(SData.Length>count*2) SData=SData.Substring(0,count*2); // Строка не может быть длиннее count байтов
-			while(SData.Length<16) SData+=" "; // Строка должна быть кратна двум
+			while(SData.Length<count*2) SData+=" "; // Строка должна быть кратна двум
 
 			// формирование ushort массива из символьной строки, дополненной в конце пробелами до длины кратной двум байтам
 			// В первых двух байтах значащие буквы строки, во вторых - 0
@@ -1386,7 +1387,7 @@ namespace MODBUS_config
 			// Writing 1 to 1538 starts the command. The device keeps the register at 1 while busy.
 			ushort[] data=new ushort[1] {1};
 			bool res=ParentPort.WriteRegisters10(Address, 1538, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс самокалибровки занимаем до 10 сек - считываем состояние каждые 500мс
@@ -1453,7 +1454,7 @@ namespace MODBUS_config
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {1};
 			bool res=ParentPort.WriteRegisters10(Address, 1546, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс измерения занимает до 10 сек - считываем состояние каждые 500мс
@@ -2064,7 +2065,7 @@ namespace MODBUS_config
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {ChNum};
 			bool res=ParentPort.WriteRegisters10(Address, 1603, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс калибровки занимает до 3-4 секунд
@@ -2107,7 +2108,7 @@ namespace MODBUS_config
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {ChNum};
 			bool res=ParentPort.WriteRegisters10(Address, 1604, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс калибровки занимает до 3-4 секунд
@@ -2148,7 +2149,7 @@ namespace MODBUS_config
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {1};
 			bool res=ParentPort.WriteRegisters10(Address, 1602, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс калибровки занимает до 3-4 секунд
@@ -2187,7 +2188,7 @@ namespace MODBUS_config
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {1};
 			bool res=ParentPort.WriteRegisters10(Address, 1054, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс калибровки уставок занимает несколько секунд
@@ -2265,7 +2266,7 @@ namespace MODBUS_config
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {1};
 			bool res=ParentPort.WriteRegisters10(Address, 1047, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс калибровки уставок занимает несколько секунд
@@ -2303,7 +2304,7 @@ namespace MODBUS_config
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {1};
 			bool res=ParentPort.WriteRegisters10(Address, 1048, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс перезагрузки модуля идет менее одной секунды
@@ -2341,7 +2342,7 @@ namespace MODBUS_config
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {1};
 			bool res=ParentPort.WriteRegisters10(Address, 1051, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс ожидания идет пока не закончится запись во флеш
@@ -2413,7 +2414,7 @@ namespace MODBUS_config
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {1};
 			bool res=ParentPort.WriteRegisters10(Address, 1053, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс ожидания занимает ~ 10сек так как идет чтение четырех кусков резервной памяти и запись их во флешь
@@ -2452,7 +2453,7 @@ namespace MODBUS_config
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {1};
 			bool res=ParentPort.WriteRegisters10(Address, 1055, 1, data, ref ErrCode);
-			ushort GoFlag=0;
+			ushort GoFlag=1;
 			if(res)
 			    {
 			    // Процесс калибровки уставок занимает несколько секунд

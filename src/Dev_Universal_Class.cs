@@ -125,8 +125,11 @@ namespace MODBUS_config
 							// single sweep over the grid.
 							if ( LocalErrMessages.Count>4 )
 							{
-								LastErrMsg.Clear( );
-								LastErrMsg.Add( Constants.ExchangeErrStopText );
+								lock ( LastErrMsg.SyncRoot )
+								{
+									LastErrMsg.Clear( );
+									LastErrMsg.Add( Constants.ExchangeErrStopText );
+								}
 								break;
 							}
 							// Errors are added under the list's SyncRoot, and the list is trimmed
@@ -144,7 +147,8 @@ namespace MODBUS_config
 			} 
 			catch ( Exception e )
 			{
-				LastErrMsg.Add( "Exchange "+Name+" thread error:  "+e.Message );
+				lock ( LastErrMsg.SyncRoot )
+					LastErrMsg.Add( "Exchange "+Name+" thread error:  "+e.Message );
 			} 
 			finally
 			{
@@ -295,9 +299,8 @@ namespace MODBUS_config
 					{
 						fillVal=fillVal.Substring( 0, ( int )count*2 );  //Если строка слишком длинная - обрубаем её.
 					}
-					// Pads with spaces to a fixed 16 characters (8 registers), whatever count is.
-					// A count above 8 lets a longer odd-length string through unpadded.
-					while ( fillVal.Length<16 )
+					// Pads with spaces to count*2 characters (count registers).
+					while ( fillVal.Length<count*2 )
 						fillVal+=" ";
 					ushort len=( ushort )( fillVal.Length>>1 );
 					byte ret=0;
@@ -306,9 +309,7 @@ namespace MODBUS_config
 					for ( int i=0 ; i<len ; i++ )
 					{
 						// Each register packs two characters, the first in the high byte: "AB"
-						// becomes 0x4142. An odd-length string would read past its end here, so
-						// the padding to 16 above keeps the length even only when count is at most
-						// 8.
+						// becomes 0x4142. The padding above keeps the length even.
 						data[i]=( ushort )( fillVal[n]<<8|fillVal[n+1] );
 						n+=2;
 					}
@@ -398,7 +399,7 @@ namespace MODBUS_config
 				ushort[] data=new ushort[1];
 				data[0]=1;
 				bool res=ParentPort.WriteRegisters10( Address, 0x0417, 1, data, ref ret );
-				ushort rVal=0;
+				ushort rVal=1;
 				if ( res )
 				{
 					// A command is written as 1 and the device clears it when done. Polling every
@@ -450,7 +451,7 @@ namespace MODBUS_config
 				ushort[] data=new ushort[1];
 				data[0]=1;
 				bool res=ParentPort.WriteRegisters10( Address, 0x0418, 1, data, ref ret );
-				ushort rVal=0;
+				ushort rVal=1;
 				if ( res )
 				{
 					for ( int i=0 ; i<20 ; i++ )   //ждём 10с больше нельзя - проверка на выходе
@@ -497,7 +498,7 @@ namespace MODBUS_config
 				ushort[] data=new ushort[1];
 				data[0]=1;
 				bool res=ParentPort.WriteRegisters10( Address, 0x041B, 1, data, ref ret );
-				ushort rVal=0;
+				ushort rVal=1;
 				if ( res )
 				{
 					for ( int i=0 ; i<20 ; i++ )  //ждём 10с больше нельзя - проверка на выходе
@@ -579,7 +580,7 @@ namespace MODBUS_config
 				ushort[] data=new ushort[1];
 				data[0]=1;
 				bool res=ParentPort.WriteRegisters10( Address, 0x041D, 1, data, ref ret );
-				ushort rVal=0;
+				ushort rVal=1;
 				if ( res )
 				{
 					for ( int i=0 ; i<20 ; i++ )  //ждём 10с больше нельзя - проверка на выходе
@@ -626,7 +627,7 @@ namespace MODBUS_config
 				ushort[] data=new ushort[1];
 				data[0]=1;
 				bool res=ParentPort.WriteRegisters10( Address, 0x041E, 1, data, ref ret );
-				ushort rVal=0;
+				ushort rVal=1;
 				if ( res )
 				{
 					for ( int i=0 ; i<20 ; i++ )  //ждём 10с больше нельзя - проверка на выходе
@@ -673,7 +674,7 @@ namespace MODBUS_config
 				ushort[] data=new ushort[1];
 				data[0]=1;
 				bool res=ParentPort.WriteRegisters10( Address, 0x041F, 1, data, ref ret );
-				ushort rVal=0;
+				ushort rVal=1;
 				if ( res )
 				{
 					for ( int i=0 ; i<20 ; i++ )  //ждём 10с больше нельзя - проверка на выходе

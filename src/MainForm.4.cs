@@ -312,7 +312,7 @@ namespace MODBUS_config
 			
 			BoudCombo.Text = uDev.visBaudRate.ToString();	
 			Addressedit.Value = uDev.visAddress;
-			if (uDev.ParentPort.Parity < ParityDevCombo.Items.Count)
+			if (uDev.visParity < ParityDevCombo.Items.Count)
 				ParityDevCombo.SelectedIndex = (int)uDev.visParity;
 
 			// The index is set only when it lies within the combo's items. Otherwise the previous

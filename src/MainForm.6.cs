@@ -123,11 +123,10 @@ namespace MODBUS_config
                     }
                     if (StopRW) return;
                     Progress.SetProgressValue(10);
-                    // The result of Value1Read is overwritten by LatchValue1Read before it is
-                    // checked, so only the latch read's error reaches the log and the error count.
+                    // The errors of Value1Read and LatchValue1Read are logged and counted together.
                     // The same pairing is used for channels 2 to 8 below.
                     Err = device.Value1Read();
-                    Err = device.LatchValue1Read();
+                    Err += device.LatchValue1Read();
                     if (Err != "")
                     {
                         AddLogMsg(Err);
@@ -136,7 +135,7 @@ namespace MODBUS_config
 
                     Progress.SetProgressValue(11);
                     Err = device.Value2Read();
-                    Err = device.LatchValue2Read();
+                    Err += device.LatchValue2Read();
                     if (Err != "")
                     {
                         AddLogMsg(Err);
@@ -145,7 +144,7 @@ namespace MODBUS_config
                     if (StopRW) return;
                     Progress.SetProgressValue(12);
                     Err = device.Value3Read();
-                    Err = device.LatchValue3Read();
+                    Err += device.LatchValue3Read();
                     if (Err != "")
                     {
                         AddLogMsg(Err);
@@ -154,7 +153,7 @@ namespace MODBUS_config
 
                     Progress.SetProgressValue(13);
                     Err = device.Value4Read();
-                    Err = device.LatchValue4Read();
+                    Err += device.LatchValue4Read();
                     if (Err != "")
                     {
                         AddLogMsg(Err);
@@ -163,7 +162,7 @@ namespace MODBUS_config
                     if (StopRW) return;
                     Progress.SetProgressValue(14);
                     Err = device.Value5Read();
-                    Err = device.LatchValue5Read();
+                    Err += device.LatchValue5Read();
                     if (Err != "")
                     {
                         AddLogMsg(Err);
@@ -171,7 +170,7 @@ namespace MODBUS_config
                     }
                     Progress.SetProgressValue(15);
                     Err = device.Value6Read();
-                    Err = device.LatchValue6Read();
+                    Err += device.LatchValue6Read();
                     if (Err != "")
                     {
                         AddLogMsg(Err);
@@ -180,7 +179,7 @@ namespace MODBUS_config
                     if (StopRW) return;
                     Progress.SetProgressValue(16);
                     Err = device.Value7Read();
-                    Err = device.LatchValue7Read();
+                    Err += device.LatchValue7Read();
                     if (Err != "")
                     {
                         AddLogMsg(Err);
@@ -189,7 +188,7 @@ namespace MODBUS_config
 
                     Progress.SetProgressValue(17);
                     Err = device.Value8Read();
-                    Err = device.LatchValue8Read();
+                    Err += device.LatchValue8Read();
                     if (Err != "")
                     {
                         AddLogMsg(Err);
@@ -995,6 +994,7 @@ namespace MODBUS_config
             catch (Exception ex)
             {
                 AddLogMsg("Read 4019 thread error:  " + ex.Message);
+                ErrCount++;
             }
             finally
             {
@@ -1072,10 +1072,7 @@ namespace MODBUS_config
             Boud4019Combo.Text = dev.visBaudRate.ToString();
             Address4019edit.Value = dev.visAddress;
 
-            // This guard compares the port's Parity with the item count but then selects
-            // visParity. If those two values differ, an out-of-range index can still reach
-            // SelectedIndex.
-            if (dev.ParentPort.Parity < Parity4019Combo.Items.Count)
+            if (dev.visParity < Parity4019Combo.Items.Count)
             {
                 Parity4019Combo.SelectedIndex = (int)dev.visParity;
             }
@@ -1261,6 +1258,7 @@ namespace MODBUS_config
             catch (Exception ex)
             {
                 AddLogMsg("Write 4019 thread error:  " + ex.Message);
+                NErrGlb++;
             }
             finally
             {

@@ -235,8 +235,9 @@ private void ultraToolbarsManager1_ToolClick(object sender, Infragistics.Win.Ult
 			}
 			catch(Exception err)
 			{
-				// On failure the button stays in its start state, so the user can try again.
+				// On failure the button and the period stay in their start state, so the user can try again.
 				ExchangeDevBtn.Text = "Обмен";
+				OprPeriodDev.Enabled = true;
 				AddLogMsg("Start exchange error:  "+err.Message);
 			}
 		}
@@ -450,7 +451,7 @@ private void GeneralTabs_SelectedTabChanged(object sender, Infragistics.Win.Ultr
 		return;
 	}
 	uToolbars.Toolbars["MajorBtnToolbar"].Visible = true;
-	if(Param40XXtab.SelectedIndex == 2) uToolbars.Toolbars["GraphikTools"].Visible = true;
+	if((e.Tab.Key == "4019" ? Param4019tab.SelectedIndex : Param40XXtab.SelectedIndex) == 2) uToolbars.Toolbars["GraphikTools"].Visible = true;
 	else uToolbars.Toolbars["GraphikTools"].Visible = false;
 }
 

@@ -212,10 +212,9 @@ namespace MODBUS_config
             try
             {
                 DevBaseClass Dev = LastDevTab.Tag as DevBaseClass;
-                // A thread object is created only when none is held. Since it is set to null after
-                // every run, each call normally gets a new thread built from the delegate passed
-                // in.
-                if (ReadWriteThread == null)
+                // A thread object is created unless the one held is still running, so each call
+                // normally gets a new thread built from the delegate passed in.
+                if (ReadWriteThread == null || !ReadWriteThread.IsAlive)
                 {
                     ReadWriteThread = new System.Threading.Thread(readF);
                 }
@@ -234,11 +233,10 @@ namespace MODBUS_config
                     // after each read or write see true and end the exchange early. Each worker
                     // sets it back to false in its finally block.
                     StopRW = true;
-                    // Waits at most 5 s for the worker to finish. After that the reference is
-                    // dropped whether or not the thread has ended, so the next call creates a new
-                    // thread.
-                    ReadWriteThread.Join(5000);
-                    ReadWriteThread = null;
+                    // Waits at most 5 s for the worker to finish. A worker still running is kept,
+                    // so the next call starts no second one beside it.
+                    if (ReadWriteThread.Join(5000))
+                        ReadWriteThread = null;
                     // Only an abort from the user counts as failure. Communication errors logged
                     // by the worker still return true, so ReadAll4019 goes on to the next stage.
                     if (Progress.DialogResult == DialogResult.Abort)
@@ -337,6 +335,7 @@ namespace MODBUS_config
             catch (System.Exception ex)
             {
                 AddLogMsg("Read 4019 thread error:  " + ex.Message);
+                errCnt++;
             }
             finally
             {
@@ -394,6 +393,7 @@ namespace MODBUS_config
             catch (System.Exception ex)
             {
                 AddLogMsg("Write 4019 thread error:  " + ex.Message);
+                errCnt++;
             }
             finally
             {

@@ -393,11 +393,12 @@ namespace MODBUS_config
 				case ParType.bit14:
 				case ParType.bit15:
 				case ParType.bit16:				
-					// The returned error is ignored. If the read fails, UshortVal keeps its last
-					// value and the other bits are written back from that.
+					// If the read fails, nothing is written: the other bits of UshortVal would be stale.
 					bool BitVal = this.BoolVal;
-					this.ReadParam();
+					string ReadErr = this.ReadParam();
 					this.BoolVal = BitVal;
+					if (ReadErr != "")
+						return ReadErr;
 					ushort mask = 0;
 					switch (this.Type)
 					{

@@ -77,6 +77,23 @@ namespace MODBUS_config.Tests
 				Assert.Equal( 11<<9|2<<5|3, m.Regs[Module.DATE] );
 				Assert.Equal( 57600u, d.visBaudRate );
 				Assert.False( port.Opened );
+				// selecting the module shows what it reports; a parity code the list lacks leaves the list as it was
+				m.Regs[Module.PARITY]=5;
+				m.Regs[Module.PROTOCOL]=1;
+				MainForm.MForm=new MainForm( );
+				try
+				{
+					const System.Reflection.BindingFlags own=System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance;
+					typeof( Form ).GetMethod( "OnLoad", own ).Invoke( MainForm.MForm, new object[] { EventArgs.Empty } );
+					typeof( MainForm ).GetMethod( "ReFreshUnidev", own ).Invoke( MainForm.MForm, new object[] { d } );
+					Assert.Equal( 5, d.visParity );
+					Assert.Equal( 1, ( ( ComboBox )typeof( MainForm ).GetField( "Protocoltype", own ).GetValue( MainForm.MForm ) ).SelectedIndex );
+				}
+				finally
+				{
+					MainForm.MForm.Dispose( );
+					MainForm.MForm=null;
+				}
 			}
 		}
 

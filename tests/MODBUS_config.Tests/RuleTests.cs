@@ -45,7 +45,7 @@ namespace MODBUS_config.Tests
 		[Fact]
 		public void FloatsAndStringsArePackedIntoRegisters( )
 		{
-			using ( Line line=Bench.Line( Bench.EL4019 ) )
+			using ( Line line=Bench.Line( Bench.EL4019, Bench.Uni24 ) )
 			{
 				Dev_4019_Class d=new Dev_4019_Class( new SerialPortClass( "COM7" ), Constants.cEL4019, 1 );
 				Module m=line.Modules[1];
@@ -63,6 +63,30 @@ namespace MODBUS_config.Tests
 				Assert.Equal( "", d.TEXTWrite( "ABCDEFGHIJKLMNOPQRS" ) );
 				Assert.Equal( "ABCDEFGHIJKLMNOP", Bench.Text( m ) );
 				Assert.Equal( 0, m.Regs[Module.BLINK] );
+				// a string of fewer registers is padded to them alone
+				Dev_Universal_Class u=Bench.Universal( new SerialPortClass( "COM7" ) );
+				string written="";
+				line.Modules[3].Regs[12]=0x55;
+				Assert.Equal( "", u.WriteString( 10, "ab", 2, ref written, "ID" ) );
+				Assert.Equal( new ushort[] { 0x6162, 0x2020, 0x55 }, line.Modules[3].Regs.Skip( 10 ).Take( 3 ) );
+			}
+		}
+
+		[Fact]
+		public void AWriteWhoseReadFailsIsNoSuccess( )
+		{
+			Dev_Universal_Class d=Bench.Universal( new SerialPortClass( "COM8" ) );
+			using ( Peer peer=new Peer( ) )
+			{
+				System.Collections.Generic.List<byte> functions=new System.Collections.Generic.List<byte>( );
+				// writes are done, reads refused
+				peer.Reply=req => { lock ( functions ) functions.Add( req[1] ); return req[1]==0x10 ? Peer.Frame( req.Take( 6 ).ToArray( ) ) : Peer.Frame( 3, 0x84, 4 ); };
+				// the command was given, but whether the module did it is never read
+				Assert.Equal( "Ошибка.", d.GoLATCH( ) );
+				// a bit is not written over the other bits of a register that could not be read
+				lock ( functions ) functions.Clear( );
+				Assert.NotEqual( "", d.Par( "CH1ON" ).WriteParam( true ) );
+				lock ( functions ) Assert.DoesNotContain( ( byte )0x10, functions );
 			}
 		}
 
