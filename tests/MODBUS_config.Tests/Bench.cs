@@ -46,6 +46,27 @@ namespace MODBUS_config.Tests
 			return dev.GetParameterByName( name );
 		}
 
+		/// <summary>
+		/// Selects the module in a loaded main window through its refresh (as the tree does), then checks the window;
+		/// check reads the window's fields by name.
+		/// </summary>
+		public static void Select( string refresh, DevBaseClass dev, Action<Func<string, object>> check )
+		{
+			const System.Reflection.BindingFlags own=System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance;
+			MainForm.MForm=new MainForm( );
+			try
+			{
+				typeof( Form ).GetMethod( "OnLoad", own ).Invoke( MainForm.MForm, new object[] { EventArgs.Empty } );
+				typeof( MainForm ).GetMethod( refresh, own ).Invoke( MainForm.MForm, new object[] { dev } );
+				check( name => typeof( MainForm ).GetField( name, own ).GetValue( MainForm.MForm ) );
+			}
+			finally
+			{
+				MainForm.MForm.Dispose( );
+				MainForm.MForm=null;
+			}
+		}
+
 		/// <summary>Runs a job that may show message boxes; closes each box and returns their captions.</summary>
 		public static List<string> Boxes( Action job )
 		{

@@ -80,20 +80,11 @@ namespace MODBUS_config.Tests
 				// selecting the module shows what it reports; a parity code the list lacks leaves the list as it was
 				m.Regs[Module.PARITY]=5;
 				m.Regs[Module.PROTOCOL]=1;
-				MainForm.MForm=new MainForm( );
-				try
+				Bench.Select( "ReFreshUnidev", d, field =>
 				{
-					const System.Reflection.BindingFlags own=System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance;
-					typeof( Form ).GetMethod( "OnLoad", own ).Invoke( MainForm.MForm, new object[] { EventArgs.Empty } );
-					typeof( MainForm ).GetMethod( "ReFreshUnidev", own ).Invoke( MainForm.MForm, new object[] { d } );
 					Assert.Equal( 5, d.visParity );
-					Assert.Equal( 1, ( ( ComboBox )typeof( MainForm ).GetField( "Protocoltype", own ).GetValue( MainForm.MForm ) ).SelectedIndex );
-				}
-				finally
-				{
-					MainForm.MForm.Dispose( );
-					MainForm.MForm=null;
-				}
+					Assert.Equal( 1, ( ( ComboBox )field( "Protocoltype" ) ).SelectedIndex );
+				} );
 			}
 		}
 
@@ -215,22 +206,13 @@ namespace MODBUS_config.Tests
 				Assert.Equal( "50Гц", d.IdToFADCName( d.FADC ) );
 				Assert.Equal( 16, d.NambAverage );
 				// selecting the module shows the count on its channels tab; a count set there goes to the module
-				MainForm.MForm=new MainForm( );
-				try
+				Bench.Select( "ReFresh4019", d, field =>
 				{
-					const System.Reflection.BindingFlags own=System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance;
-					typeof( Form ).GetMethod( "OnLoad", own ).Invoke( MainForm.MForm, new object[] { EventArgs.Empty } );
-					typeof( MainForm ).GetMethod( "ReFresh4019", own ).Invoke( MainForm.MForm, new object[] { d } );
-					NumericUpDown box=( NumericUpDown )typeof( MainForm ).GetField( "NambAverage", own ).GetValue( MainForm.MForm );
+					NumericUpDown box=( NumericUpDown )field( "NambAverage" );
 					Assert.Equal( 16, box.Value );
 					box.Value=20;
 					Assert.Equal( 20, line.Modules[1].Regs[1601] );
-				}
-				finally
-				{
-					MainForm.MForm.Dispose( );
-					MainForm.MForm=null;
-				}
+				} );
 			}
 		}
 
