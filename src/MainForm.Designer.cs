@@ -836,10 +836,10 @@ namespace MODBUS_config
 			pictureBox1.Location = new Point(8, 8);
 			pictureBox1.Name = "pictureBox1";
 			pictureBox1.Size = new Size(192, 280);
-			InitializeComponentPart2();
-			InitializeComponentPart3();
-			InitializeComponentPart4();
-			InitializeComponentPart5();
+			InitializeEL4019Tabs();
+			InitializeUniversalTabs();
+			InitializePanels();
+			InitializeToolbars();
 		}
 	}
 }

@@ -1,7 +1,6 @@
 #region Using directives
 
 using System;
-using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -26,7 +25,7 @@ namespace MODBUS_config
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeEL4019Tabs()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
             Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo1 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Записать заводские установки параметров", Infragistics.Win.ToolTipImage.Default, null, Infragistics.Win.DefaultableBoolean.Default);

@@ -18,7 +18,7 @@ namespace MODBUS_config
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart4()
+        private void InitializePanels()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
             Infragistics.Win.Appearance appearance12 = new Infragistics.Win.Appearance();

@@ -7,7 +7,7 @@ namespace MODBUS_config
 
     partial class MainForm
     {
-        private void InitializeComponentPart5()
+        private void InitializeToolbars()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
             Infragistics.Win.UltraWinToolbars.PopupMenuTool __fileMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("FileMenu");

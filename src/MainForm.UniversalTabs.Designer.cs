@@ -23,7 +23,7 @@ namespace MODBUS_config
     public partial class MainForm : System.Windows.Forms.Form
     {
         //---------------------------------------------------------------
-        private void InitializeComponentPart3()
+        private void InitializeUniversalTabs()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
             Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo1 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Записать заводские установки параметров", Infragistics.Win.ToolTipImage.Default, null, Infragistics.Win.DefaultableBoolean.Default);
