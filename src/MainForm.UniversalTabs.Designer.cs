@@ -26,9 +26,9 @@ namespace MODBUS_config
         private void InitializeUniversalTabs()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
-            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo1 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Записать заводские установки параметров", Infragistics.Win.ToolTipImage.Default, null, Infragistics.Win.DefaultableBoolean.Default);
-            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo2 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Проверить на совпадение копию калибровочных коэффициентов", Infragistics.Win.ToolTipImage.Default, null, Infragistics.Win.DefaultableBoolean.Default);
-            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo3 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Восстановить заводские калибровочные коэффициенты", Infragistics.Win.ToolTipImage.Default, null, Infragistics.Win.DefaultableBoolean.Default);
+            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo9 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Записать заводские установки параметров", Infragistics.Win.ToolTipImage.Default, null, Infragistics.Win.DefaultableBoolean.Default);
+            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo10 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Проверить на совпадение копию калибровочных коэффициентов", Infragistics.Win.ToolTipImage.Default, null, Infragistics.Win.DefaultableBoolean.Default);
+            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo11 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Восстановить заводские калибровочные коэффициенты", Infragistics.Win.ToolTipImage.Default, null, Infragistics.Win.DefaultableBoolean.Default);
             Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance("StartAppearance", 7396626);
             Infragistics.Win.Appearance appearance11 = new Infragistics.Win.Appearance("StopAppearance", 7410485);
@@ -528,8 +528,8 @@ namespace MODBUS_config
             this.DEFAULT_SETbtn.Size = new System.Drawing.Size(120, 23);
             this.DEFAULT_SETbtn.TabIndex = 80;
             this.DEFAULT_SETbtn.Text = "DEFAULT_SET";
-            ultraToolTipInfo1.ToolTipText = "Записать заводские установки параметров";
-            this.ultraToolTipManager1.SetUltraToolTip(this.DEFAULT_SETbtn, ultraToolTipInfo1);
+            ultraToolTipInfo9.ToolTipText = "Записать заводские установки параметров";
+            this.ultraToolTipManager1.SetUltraToolTip(this.DEFAULT_SETbtn, ultraToolTipInfo9);
             this.DEFAULT_SETbtn.Click += new System.EventHandler(this.DEFAULT_SETbtn_Click);
             // 
             // VERIFY_CLBbtn
@@ -540,8 +540,8 @@ namespace MODBUS_config
             this.VERIFY_CLBbtn.Size = new System.Drawing.Size(120, 23);
             this.VERIFY_CLBbtn.TabIndex = 79;
             this.VERIFY_CLBbtn.Text = "VERIFY_CLB";
-            ultraToolTipInfo2.ToolTipText = "Проверить на совпадение копию калибровочных коэффициентов";
-            this.ultraToolTipManager1.SetUltraToolTip(this.VERIFY_CLBbtn, ultraToolTipInfo2);
+            ultraToolTipInfo10.ToolTipText = "Проверить на совпадение копию калибровочных коэффициентов";
+            this.ultraToolTipManager1.SetUltraToolTip(this.VERIFY_CLBbtn, ultraToolTipInfo10);
             this.VERIFY_CLBbtn.Click += new System.EventHandler(this.VERIFY_CLBbtn_Click);
             // 
             // RESTORE_CLBbtn
@@ -552,8 +552,8 @@ namespace MODBUS_config
             this.RESTORE_CLBbtn.Size = new System.Drawing.Size(120, 23);
             this.RESTORE_CLBbtn.TabIndex = 78;
             this.RESTORE_CLBbtn.Text = "RESTORE_CLB";
-            ultraToolTipInfo3.ToolTipText = "Восстановить заводские калибровочные коэффициенты";
-            this.ultraToolTipManager1.SetUltraToolTip(this.RESTORE_CLBbtn, ultraToolTipInfo3);
+            ultraToolTipInfo11.ToolTipText = "Восстановить заводские калибровочные коэффициенты";
+            this.ultraToolTipManager1.SetUltraToolTip(this.RESTORE_CLBbtn, ultraToolTipInfo11);
             this.RESTORE_CLBbtn.Click += new System.EventHandler(this.RESTORE_CLBbtn_Click);
             // 
             // OprPeriodDev
