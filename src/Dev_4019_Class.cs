@@ -119,7 +119,7 @@ namespace MODBUS_config
 		public int GraphPointCount=65536;
 
 		// Делегат метода vызываемого по заверщению потока быстрого опроса (метод будет вызываться в параллельном потоке!)
-		public delegate void AfterThread(Dev_4019_Class Port);
+		public delegate void AfterThread(Dev_4019_Class Dev);
 		// Метод, вызываемый по окончанию работы потока быстрого опроса
 		private AfterThread ThFinish=null;
 
@@ -383,11 +383,11 @@ namespace MODBUS_config
 		    {
 		    // True means this call opened the port and must close it. A port opened by the caller,
 		    // such as the polling thread, is left open.
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -395,7 +395,7 @@ namespace MODBUS_config
 			ushort[] res=ParentPort.ReadRegisters04(Address,StartReg ,1,ref ErrCode);
 			// The port is closed before the reply is checked, so a port opened here is closed on
 			// both success and failure.
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(res!=null)
 			    {
 			    // An empty array counts as success but keeps the old Val.
@@ -415,18 +415,18 @@ namespace MODBUS_config
 		/// </summary>
 		public string WriteUshort(ushort StartReg, ushort Val, ref ushort destVal, string ValName)
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {Val};
 			bool res=ParentPort.WriteRegisters10(Address, StartReg, 1, data, ref ErrCode);
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    return ValName+" - "+ParentPort.DecryptError(ErrCode);
 			destVal=Val;
@@ -439,11 +439,11 @@ namespace MODBUS_config
 		// Строковые значения хранятся в регистрах в формате два байта на регистр
 		public string ReadString(ushort StartReg, ushort Length, ref string Val, string ValName)
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{		    
@@ -453,17 +453,17 @@ namespace MODBUS_config
 	                ParentPort.ReadTimout=500; // Для этого параметра увеличиваем время ожидания ответа т.к. очень медленно читается последовательный номер
 			ushort[] res=ParentPort.ReadRegisters04(Address, StartReg ,Length,ref ErrCode);
     	                ParentPort.ReadTimout=0;  // Для следующих запросов - дефолтное время ожидания ответа модуля
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(res!=null)
 			    {
 			    Val="";
-			    foreach(ushort Char2 in res)
+			    foreach(ushort Reg in res)
 				{
 				// Each byte becomes the char with the same code. No code page is applied and zero
 				// bytes stay in the string as '\0'.
-				char Char1=Convert.ToChar((Char2 & 0xFF00)>>8);
-				char Char2_=Convert.ToChar((Char2 & 0x00FF));
-				Val+=Char1.ToString()+Char2_.ToString();
+				char Char1=Convert.ToChar((Reg & 0xFF00)>>8);
+				char Char2=Convert.ToChar((Reg & 0x00FF));
+				Val+=Char1.ToString()+Char2.ToString();
 				}
 			    }
 			else
@@ -477,11 +477,11 @@ namespace MODBUS_config
 		// Запись строки (даже если записываются нечетное количество букв)
 		public string WriteString(ushort StartReg, string Val, ushort count, ref string destVal, string ValName)
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -507,7 +507,7 @@ namespace MODBUS_config
 			// запись строки в устройство
 			byte ErrCode=0;
 			bool res=ParentPort.WriteRegisters10(Address, StartReg, (ushort)CharCount, SDat, ref ErrCode);
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    return ValName+" - "+ParentPort.DecryptError(ErrCode);
 			// The cache keeps Val as given, not the truncated and padded form that was sent.
@@ -540,13 +540,11 @@ namespace MODBUS_config
 		public ushort ENCN=0;
 		public string ENCNRead()
 		    {
-		    string Res=ReadUshort(220, ref ENCN, "ENCN");
-		    return Res;
+		    return ReadUshort(220, ref ENCN, "ENCN");
 		    }
 		public string ENCNWrite(ushort Val)
 		    {
-		    string Res=WriteUshort(220, Val, ref ENCN, "ENCN(WR)");
-		    return Res;
+		    return WriteUshort(220, Val, ref ENCN, "ENCN(WR)");
 		    }
 
 		// Код ошибки модуля (опрашивается при подключении, остальное время только отображается в программе)
@@ -1373,13 +1371,13 @@ namespace MODBUS_config
 		/// </summary>
 		private void GoSelfCalibADCBtn_Click(object sender, System.EventArgs e)
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    // If the port is opened here, it stays open through the polling reads below, because
 		    // ReadUshort sees it open and does not close it.
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -1399,7 +1397,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    MessageBox.Show("GoSelfCalibADC(wr) - "+ParentPort.DecryptError(ErrCode), Constants.ErrorCaption, MessageBoxButtons.OK);
@@ -1443,11 +1441,11 @@ namespace MODBUS_config
 		/// </summary>
 		private void GoCompMeterBtn_Click(object sender, System.EventArgs e)
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -1465,7 +1463,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    MessageBox.Show("GoCompMeter(wr) - "+ParentPort.DecryptError(ErrCode), Constants.ErrorCaption, MessageBoxButtons.OK);
@@ -2054,11 +2052,11 @@ namespace MODBUS_config
 		// Калибровка 0/25% для каждого входа, калибровка R опоры компенсаторов, задержка измерения каналов
 		public string GoClbOffset(ushort ChNum)
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -2078,7 +2076,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "GoClbOffset(wr) - "+ParentPort.DecryptError(ErrCode);
@@ -2097,11 +2095,11 @@ namespace MODBUS_config
 		/// </summary>
 		public string GoClbSpan(ushort ChNum)
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -2119,7 +2117,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "GoClbSpan(wr) - "+ParentPort.DecryptError(ErrCode);
@@ -2138,11 +2136,11 @@ namespace MODBUS_config
 		/// </summary>
 		public string GoClbRComp()
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -2160,7 +2158,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "GoClbRComp(wr) - "+ParentPort.DecryptError(ErrCode);
@@ -2177,11 +2175,11 @@ namespace MODBUS_config
 		// Команда записи текущих калибровочных коэффициентов в резервную FLASH память
 		public string GoSAVE_CLB()
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -2199,7 +2197,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "SAVE_CLB(wr) - "+ParentPort.DecryptError(ErrCode);
@@ -2255,11 +2253,11 @@ namespace MODBUS_config
 		// Защелкивание значения выходных сигналов
 		public string GoLATCH()
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -2277,7 +2275,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "GoLATCH(wr) - "+ParentPort.DecryptError(ErrCode);
@@ -2293,11 +2291,11 @@ namespace MODBUS_config
 		// Сброс модуля - выполняется в программе после записи атрибутов модуля. (После сброса модуль НЕ докладывает)
 		public string GoRESET()
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -2315,7 +2313,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "GoRESET(wr) - "+ParentPort.DecryptError(ErrCode);
@@ -2331,11 +2329,11 @@ namespace MODBUS_config
 		// Убрать все записанные в FLASH параметры устройства, восстановить заводские (не совсем - без калибровочных коэффициентов!)
 		public string GoDEFAULT_SET()
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -2353,7 +2351,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "GoDEFAULT_SET(wr) - "+ParentPort.DecryptError(ErrCode);
@@ -2370,11 +2368,11 @@ namespace MODBUS_config
 		// Команда проверки соответствия калибровочных коэффициентов с тем, что хранится в FLASH устройства
 		public string GoVERIFY_CLB()
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -2386,7 +2384,7 @@ namespace MODBUS_config
 			    {
 			    ReadUshort(1052, ref GoFlag, "");
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "GoVERIFY_CLB(wr) - "+ParentPort.DecryptError(ErrCode);
@@ -2403,11 +2401,11 @@ namespace MODBUS_config
 		// Команда восстановления калибровочных коэффициентов из резервной FLASH памяти в рабочую
 		public string GoRESTORE_CLB()
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -2425,7 +2423,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "GoRESTORE_CLB(wr) - "+ParentPort.DecryptError(ErrCode);
@@ -2442,11 +2440,11 @@ namespace MODBUS_config
 		// Команда инициилизации всех параметров DCON строки
 		public string GoINIT_ALL()
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
@@ -2464,7 +2462,7 @@ namespace MODBUS_config
 				if(GoFlag!=0x01) break;
 				}
 			    }
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "GoINIT_ALL(wr) - "+ParentPort.DecryptError(ErrCode);
@@ -2481,18 +2479,18 @@ namespace MODBUS_config
 		// Команда мигания встроенным дисплеем
 		public string GoBLINK()
 		    {
-		    bool wasOpen=false;
+		    bool IsClosed=false;
 		    if(!ParentPort.Opened) // Если порт не открыт - открыть его в рамках чтения/записи единственного параметра
 			{
 			ParentPort.OpenPort();
-			wasOpen=true;
+			IsClosed=true;
 			}
 		    if(ParentPort.Opened) // записать значение TextWrite
 			{
 			byte ErrCode=0;
 			ushort[] data=new ushort[1] {1};
 			bool res=ParentPort.WriteRegisters10(Address, 1046, 1, data, ref ErrCode);
-			if(wasOpen) ParentPort.Close();
+			if(IsClosed) ParentPort.Close();
 			if(!res)
 			    {
 			    return "GoBLINK(wr) - "+ParentPort.DecryptError(ErrCode);

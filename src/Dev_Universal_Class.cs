@@ -70,7 +70,7 @@ namespace MODBUS_config
 			ExchangeThread.Start( );
 			return true;
 		}
-		public delegate void AfterThread( Dev_Universal_Class Port );
+		public delegate void AfterThread( Dev_Universal_Class Dev );
 		public void Exchange( )
 		{
 			ArrayList LocalErrMessages=new ArrayList( );
@@ -823,7 +823,7 @@ namespace MODBUS_config
 			C1XLBook xlBook;
 			XLSheet xlSheet;
 			string name="";
-			string parName="";
+			string parPrefix="";
 			string fName="";
 			int GridHeight=0;
 			int GridWidth=0;
@@ -1086,17 +1086,17 @@ namespace MODBUS_config
 								} 
 								else    // простой параметр или ссылка на параметр
 								{
-									parName="";
+									parPrefix="";
 									if ( name[0]=='$' )
 									{
-										parName="$";
+										parPrefix="$";
 										name=name.Remove( 0, 1 );
 									} 
 									// Only one prefix can apply: after "$", a following "&"
 									// replaces it.
 									if ( name[0]=='&' )
 									{
-										parName="&";
+										parPrefix="&";
 										name=name.Remove( 0, 1 );
 									}
 
@@ -1106,9 +1106,9 @@ namespace MODBUS_config
 									else
 									{
 										device.ParamGrid[row, col]=p;
-										if ( parName=="$" )
+										if ( parPrefix=="$" )
 											p.Exchangeable=true;
-										if ( parName=="&" )
+										if ( parPrefix=="&" )
 										{
 											p.Exchangeable=true;
 											p.GraphExchangeable=true;
@@ -1155,15 +1155,15 @@ namespace MODBUS_config
 								} 
 								else    // простой параметр или ссылка на параметр
 								{
-									parName="";
+									parPrefix="";
 									if ( name[0]=='$' )
 									{
-										parName="$";
+										parPrefix="$";
 										name=name.Remove( 0, 1 );
 									} 
 									if ( name[0]=='&' )
 									{
-										parName="&";
+										parPrefix="&";
 										name=name.Remove( 0, 1 );
 									}
 
@@ -1173,9 +1173,9 @@ namespace MODBUS_config
 									else
 									{
 										device.OTKGrid[row, col]=p;
-										if ( parName=="$" )
+										if ( parPrefix=="$" )
 											p.Exchangeable=true;
-										if ( parName=="&" )
+										if ( parPrefix=="&" )
 										{
 											p.Exchangeable=true;
 											p.GraphExchangeable=true;
@@ -1222,15 +1222,15 @@ namespace MODBUS_config
 								} 
 								else    // простой параметр или ссылка на параметр
 								{
-									parName="";
+									parPrefix="";
 									if ( name[0]=='$' )
 									{
-										parName="$";
+										parPrefix="$";
 										name=name.Remove( 0, 1 );
 									} 
 									if ( name[0]=='&' )
 									{
-										parName="&";
+										parPrefix="&";
 										name=name.Remove( 0, 1 );
 									}
 
@@ -1240,9 +1240,9 @@ namespace MODBUS_config
 									else
 									{
 										device.AdjusterGrid[row, col]=p;
-										if ( parName=="$" )
+										if ( parPrefix=="$" )
 											p.Exchangeable=true;
-										if ( parName=="&" )
+										if ( parPrefix=="&" )
 										{
 											p.Exchangeable=true;
 											p.GraphExchangeable=true;

@@ -97,7 +97,7 @@ namespace MODBUS_config
 		public	string							ShortName				= "Param";
 		public	string							Name					= "Param";
 		public	string							FullName				= "Параметр (Param)";
-		public	ParType							Type					= 0;
+		public	ParType							Type					= ParType.None;
 		public ushort							StartReg				= 0;
 
 		public	ArrayList						strList					= new ArrayList();
@@ -106,7 +106,7 @@ namespace MODBUS_config
 
 		public	bool							ReadOnly				= false;
 		public	enum SecurityEnum : byte {None , OTK , Adjuster };
-		public	SecurityEnum					Security				= 0;
+		public	SecurityEnum					Security				= SecurityEnum.None;
 		public	bool							HEXedited				= false;
 		public	bool							Exchangeable			= false;
 		public	bool							GraphExchangeable		= false;
@@ -155,7 +155,7 @@ namespace MODBUS_config
 				this.GoGoBtn.BackColor = System.Drawing.Color.Silver;
 			}
 			// A parameter of type None can never be written.
-			if(Type == 0)
+			if(Type == ParType.None)
 				ReadOnly = true;
 
 			Serie.SymbolStyle.Shape = SymbolShapeEnum.None;
@@ -450,8 +450,7 @@ namespace MODBUS_config
 			if(sr == null)
 				return "readstream is empty";
 			// The conversions use the current culture and throw on text they cannot parse.
-			string str = sr.ReadLine();
-			FloatVal  = (float)(Convert.ToDouble(str));
+			FloatVal  = (float)(Convert.ToDouble(sr.ReadLine()));
 			UshortVal = Convert.ToUInt16 (sr.ReadLine());
 			StringVal = sr.ReadLine();
 			BoolVal   = Convert.ToBoolean(sr.ReadLine());
@@ -468,8 +467,8 @@ namespace MODBUS_config
 				return;
 			}
 			ushort ProcessVal = 1;
-			string temp = WriteUshort(BtnValue);
-			if(temp =="")
+			string ErrStr = WriteUshort(BtnValue);
+			if(ErrStr =="")
 			{
 				// With Wait set, the value is polled up to 30 times at 500 ms, about 15 s. A value
 				// of 1 means still running, 0 means done, and anything else is shown as an error
@@ -478,7 +477,7 @@ namespace MODBUS_config
 					for(int i = 0 ; i < 30 ; i++)
 					{
 						System.Threading.Thread.Sleep(500);
-						temp = this.ReadParam();
+						ErrStr = this.ReadParam();
 						ProcessVal = UshortVal;
 						if(ProcessVal != 1)
 							break;
@@ -486,7 +485,7 @@ namespace MODBUS_config
 				else ProcessVal = 0;
 			}
 			else 
-				MessageBox.Show("GoSelfCalibADC(wr) - "+temp , Constants.ErrorCaption ,  MessageBoxButtons.OK);
+				MessageBox.Show("GoSelfCalibADC(wr) - "+ErrStr , Constants.ErrorCaption ,  MessageBoxButtons.OK);
 			
 			if(ProcessVal == 0)
 					MessageBox.Show("Процесс успешно завершен." , Constants.OkCaption , MessageBoxButtons.OK);
