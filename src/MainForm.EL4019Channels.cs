@@ -1036,29 +1036,29 @@ namespace MODBUS_config
 
             Type4019Edit.Text = dev.Type.ToString();
 
-            byte[] tmp1 = new byte[4];
-            UInt32 tmp2 = dev.Model;
+            byte[] ModelBytes = new byte[4];
+            UInt32 ModelNum = dev.Model;
 
             // Splits Model into four bytes, most significant first, so that the hex text reads in
             // the same order as the number. For example, 0x12345678 becomes the bytes 12 34 56 78.
             for (int i = 3; i >= 0; i--)
             {
-                tmp1[i] = (byte)(tmp2 & 0xFF);
-                tmp2 = tmp2 >> 8;
+                ModelBytes[i] = (byte)(ModelNum & 0xFF);
+                ModelNum = ModelNum >> 8;
             }
 
-            string tmp3 = "";
+            string ModelStr = "";
             // The byte array is pinned for the duration of the pointer call so the garbage
             // collector cannot move it while HexToStr reads it.
-            fixed (byte* StrPtr = &tmp1[0])
+            fixed (byte* StrPtr = &ModelBytes[0])
             {
-                dev.ParentPort.HexToStr(StrPtr, ref tmp3, 4);
+                dev.ParentPort.HexToStr(StrPtr, ref ModelStr, 4);
             }
 
             // The init label shows for any MODE_INIT other than zero.
             InitLbl.Visible = (dev.MODE_INIT == 0) ? false : true;
 
-            Model4019Edit.Text = tmp3 + " hex";
+            Model4019Edit.Text = ModelStr + " hex";
             Var4019Edit.Text = dev.VER.ToString();
             VerSoft4019Edit.Text = dev.VER_SOFT.ToString();
             VerHard4019Edit.Text = dev.VER_HARD.ToString();

@@ -28,7 +28,7 @@ namespace MODBUS_config
         /// </summary>
         private void TreePnl_AfterEdit(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
         {
-            bool flag = false;
+            bool IsChecked = false;
             string ErrStr = "";
             try
             {
@@ -45,28 +45,28 @@ namespace MODBUS_config
                 // there has no effect.
                 if (e.Col == 1 && e.Row < 9 && e.Row > 1 && e.Row != 4)
                 {
-                    // flag stays false for any state other than Checked, so an indeterminate box
+                    // IsChecked stays false for any state other than Checked, so an indeterminate box
                     // counts as unchecked.
-                    if (TreePnl.GetCellCheck(e.Row, e.Col) == CheckEnum.Checked) flag = true;
+                    if (TreePnl.GetCellCheck(e.Row, e.Col) == CheckEnum.Checked) IsChecked = true;
                     switch (e.Row)
                     {
                         case 2:
-                            Dev4019.ValueNormChecked = flag;
+                            Dev4019.ValueNormChecked = IsChecked;
                             break;
                         case 3:
-                            Dev4019.ValueChecked = flag;
+                            Dev4019.ValueChecked = IsChecked;
                             break;
                         case 5:
-                            Dev4019.ValueAttrChecked = flag;
+                            Dev4019.ValueAttrChecked = IsChecked;
                             break;
                         case 6:
-                            Dev4019.ValueErrorChecked = flag;
+                            Dev4019.ValueErrorChecked = IsChecked;
                             break;
                         case 7:
-                            Dev4019.ValueTimeChecked = flag;
+                            Dev4019.ValueTimeChecked = IsChecked;
                             break;
                         case 8:
-                            Dev4019.TempCompChecked = flag;
+                            Dev4019.TempCompChecked = IsChecked;
                             break;
                     }
                     return;
@@ -77,7 +77,7 @@ namespace MODBUS_config
                 if (e.Row == 1 && e.Col < 10 && e.Col > 1)
                 {
                     UInt16 EN = (UInt16)0;
-                    if (TreePnl.GetCellCheck(e.Row, e.Col) == CheckEnum.Checked) flag = true;
+                    if (TreePnl.GetCellCheck(e.Row, e.Col) == CheckEnum.Checked) IsChecked = true;
                     switch (e.Col)
                     {
                         case 2: EN = (UInt16)1;
@@ -101,7 +101,7 @@ namespace MODBUS_config
                     // channels keep their state. For example, with ENCN = 5 (bits 0 and 2),
                     // checking column 5 gives 5 | 8 = 13, and unchecking column 4 gives 5 & ~4 =
                     // 1.
-                    EN = flag ? (UInt16)(Dev4019.ENCN | EN) : (UInt16)(Dev4019.ENCN & ~EN);
+                    EN = IsChecked ? (UInt16)(Dev4019.ENCN | EN) : (UInt16)(Dev4019.ENCN & ~EN);
                     // The whole 16-bit mask is written in one call. Bits 8–15 are carried over
                     // unchanged from ENCN because EN never touches them.
                     ErrStr = Dev4019.ENCNWrite(EN);

@@ -739,8 +739,8 @@ namespace MODBUS_config
                     MessageBoxButtons.OK);
                 lock (Dev.LastErrMsg.SyncRoot)
                 {
-                    foreach (string LogList in Dev.LastErrMsg)
-                        AddLogMsg(LogList);
+                    foreach (string Msg in Dev.LastErrMsg)
+                        AddLogMsg(Msg);
                     Dev.LastErrMsg.Clear();
                 }
             }
@@ -835,8 +835,8 @@ namespace MODBUS_config
                     //Вывод сообщений об ошибках обмена
                     lock (CurDev.LastErrMsg.SyncRoot)
                     {
-                        foreach (string LogList in CurDev.LastErrMsg)
-                            AddLogMsg(LogList);
+                        foreach (string Msg in CurDev.LastErrMsg)
+                            AddLogMsg(Msg);
                         CurDev.LastErrMsg.Clear();
                     }
                 }
@@ -869,8 +869,8 @@ namespace MODBUS_config
                     //Вывод сообщений об ошибках обмена
                     lock (CurDev.LastErrMsg.SyncRoot)
                     {
-                        foreach (string LogList in CurDev.LastErrMsg)
-                            AddLogMsg(LogList);
+                        foreach (string Msg in CurDev.LastErrMsg)
+                            AddLogMsg(Msg);
                         CurDev.LastErrMsg.Clear();
                     }
                 }

@@ -82,11 +82,11 @@ private void TEXT4019WrBtn_Click(object sender, System.EventArgs e)
 		return;
 	}
 	Dev_4019_Class Dev = LastDevTab.Tag as Dev_4019_Class;
-	string s = TEXT4019Edit.Text;
-	s = s.Trim();
+	string TextStr = TEXT4019Edit.Text;
+	TextStr = TextStr.Trim();
 	// The device text is capped at 16 characters after trimming.
-	if(s.Length > 16) s = s.Substring(0,16);
-	string res = Dev.TEXTWrite(s);
+	if(TextStr.Length > 16) TextStr = TextStr.Substring(0,16);
+	string res = Dev.TEXTWrite(TextStr);
 	// An empty result from TEXTWrite means success.
 	if (res == "") res = "Ok";
 	MessageBox.Show(res,Constants.WarningCaption,MessageBoxButtons.OK);

@@ -519,7 +519,7 @@ namespace MODBUS_config
 			// after calling this method.
 			CalTextEdit.Text = "";
 			// ExPeriod is divided by 1000 and rounded to 3 places: 2500 shows as 2.5.
-			OprPeriodDev.Value = Math.Round((float)(uDev.ExPeriod / 1000.0f), 3);
+			OprPeriodDev.Value = Math.Round(uDev.ExPeriod / 1000.0f, 3);
 				
 			//  Обработка дерева
 			ReFreshGrid(TreeXXPnl, uDev.ColWidth, uDev.ParamGrid);

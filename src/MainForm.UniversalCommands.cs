@@ -423,10 +423,9 @@ namespace MODBUS_config
                 return;
             }
             dev = LastDevTab.Tag as Dev_4019_Class;
-            string txt = ExchangeBtn.Text;
             // The button caption also records the state: "Обмен" means idle and starts polling,
             // while any other caption stops it.
-            if (txt == "Обмен")
+            if (ExchangeBtn.Text == "Обмен")
             {
                 try
                 {

@@ -20,11 +20,11 @@ namespace MODBUS_config
         /// </summary>
         private void ReFresh4019(DevBaseClass Dev)
         {
-            UltraTab LastDev_Tab = GeneralTabs.Tabs["4019"];
-            LastDevTab = LastDev_Tab;
-            LastDev_Tab.Tag = Dev;
-            LastDev_Tab.Visible = true;
-            LastDev_Tab.Selected = true;
+            UltraTab Tab = GeneralTabs.Tabs["4019"];
+            LastDevTab = Tab;
+            Tab.Tag = Dev;
+            Tab.Visible = true;
+            Tab.Selected = true;
             Param4019tab.SelectedIndex = 0;          // закладка данных обмена
             // заполнение строк первого столбца    
             TreePnl.Rows.Count = 54;
