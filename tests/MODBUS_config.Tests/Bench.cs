@@ -21,6 +21,9 @@ namespace MODBUS_config.Tests
 		public const string EL4060="addr=2,model=0x4000600,sn=1002";
 		public const string Uni24="addr=3,model=0x4002400,type=24,sn=1003,cmd=40,clb=100-103,float=102:1";
 
+		/// <summary>Non-public instance members, which the tests reach by name.</summary>
+		public const System.Reflection.BindingFlags Own=System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance;
+
 		static Bench( )
 		{
 			// The program's directory holds the description of type 24 (copied beside the program).
@@ -52,13 +55,12 @@ namespace MODBUS_config.Tests
 		/// </summary>
 		public static void Select( string refresh, DevBaseClass dev, Action<Func<string, object>> check )
 		{
-			const System.Reflection.BindingFlags own=System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance;
 			MainForm.MForm=new MainForm( );
 			try
 			{
-				typeof( Form ).GetMethod( "OnLoad", own ).Invoke( MainForm.MForm, new object[] { EventArgs.Empty } );
-				typeof( MainForm ).GetMethod( refresh, own ).Invoke( MainForm.MForm, new object[] { dev } );
-				check( name => typeof( MainForm ).GetField( name, own ).GetValue( MainForm.MForm ) );
+				typeof( Form ).GetMethod( "OnLoad", Own ).Invoke( MainForm.MForm, new object[] { EventArgs.Empty } );
+				typeof( MainForm ).GetMethod( refresh, Own ).Invoke( MainForm.MForm, new object[] { dev } );
+				check( name => typeof( MainForm ).GetField( name, Own ).GetValue( MainForm.MForm ) );
 			}
 			finally
 			{
@@ -110,7 +112,7 @@ namespace MODBUS_config.Tests
 		/// <summary>Clicks a button the way a grid cell's editor does (the button is on no form).</summary>
 		public static void Click( Button b )
 		{
-			typeof( Control ).GetMethod( "OnClick", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance )
+			typeof( Control ).GetMethod( "OnClick", Own )
 				.Invoke( b, new object[] { EventArgs.Empty } );
 		}
 
@@ -125,8 +127,7 @@ namespace MODBUS_config.Tests
 		/// <summary>The values held by a chart array (X or Y of a series).</summary>
 		public static object[] Values( C1.Win.C1Chart.ChartDataArray a )
 		{
-			ArrayList items=( ArrayList )typeof( C1.Win.C1Chart.ChartDataArray ).GetField( "Items",
-				System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance ).GetValue( a );
+			ArrayList items=( ArrayList )typeof( C1.Win.C1Chart.ChartDataArray ).GetField( "Items", Own ).GetValue( a );
 			lock ( items )
 				return items.ToArray( );
 		}

@@ -393,11 +393,11 @@ namespace MODBUS_config.Tests
 			// the log settings window, accepted with OK
 			using ( LogForm form=new LogForm( ) )
 			{
-				Func<string, object> field=n => typeof( LogForm ).GetField( n, System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance ).GetValue( form );
+				Func<string, object> field=n => typeof( LogForm ).GetField( n, Bench.Own ).GetValue( form );
 				( ( Label )field( "FilenameLbl" ) ).Text=file;
 				( ( CheckBox )field( "SaveChk" ) ).Checked=true;
 				( ( NumericUpDown )field( "LOGLength" ) ).Value=10;
-				typeof( LogForm ).GetMethod( "OKbtn_Click", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance )
+				typeof( LogForm ).GetMethod( "OKbtn_Click", Bench.Own )
 					.Invoke( form, new object[] { null, EventArgs.Empty } );
 			}
 			try

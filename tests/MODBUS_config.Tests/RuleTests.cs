@@ -1,6 +1,7 @@
 // The rules and error paths the jobs rest on: the reply checks, values packed into registers, the kinds of
 // parameters, the description's flags and prefixes, and the project file's type check.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DeviceStandIn;
@@ -78,7 +79,7 @@ namespace MODBUS_config.Tests
 			Dev_Universal_Class d=Bench.Universal( new SerialPortClass( "COM8" ) );
 			using ( Peer peer=new Peer( ) )
 			{
-				System.Collections.Generic.List<byte> functions=new System.Collections.Generic.List<byte>( );
+				List<byte> functions=new List<byte>( );
 				// writes are done, reads refused
 				peer.Reply=req => { lock ( functions ) functions.Add( req[1] ); return req[1]==0x10 ? Peer.Frame( req.Take( 6 ).ToArray( ) ) : Peer.Frame( 3, 0x84, 4 ); };
 				// the command was given, but whether the module did it is never read
@@ -180,7 +181,7 @@ namespace MODBUS_config.Tests
 			Exception thrown=null;
 			System.Threading.Thread poll=new System.Threading.Thread( ( ) =>
 			{
-				try { typeof( MainForm ).GetMethod( "AddLogMsg", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance ).Invoke( MainForm.MForm, new object[] { "ENCN - Нет ответа от прибора." } ); }
+				try { typeof( MainForm ).GetMethod( "AddLogMsg", Bench.Own ).Invoke( MainForm.MForm, new object[] { "ENCN - Нет ответа от прибора." } ); }
 				catch ( Exception e ) { thrown=e.InnerException; }
 			} );
 			poll.Start( );
